@@ -14,7 +14,7 @@ namespace ApiB
         /// <summary>
         /// The injected service is the HTTP client proxy registered in the application module.
         /// </summary>
-        protected ApiBAppService(IApiAAppService apiAAppService)
+        public ApiBAppService(IApiAAppService apiAAppService)
         {
             _apiAAppService = apiAAppService;
             LocalizationResource = typeof(ApiBResource);

@@ -22,7 +22,7 @@ namespace ApiB.EntityFrameworkCore
 
             // Uses the "Default" connection string; a missing key passes null to the MySQL
             // provider.
-            builder.UseMySql(configuration.GetConnectionString("Default"));
+            builder.UseMySql(configuration.GetConnectionString("Default"), MySqlServerVersion.LatestSupportedServerVersion);
             
             return new ApiBMigrationsDbContext(builder.Options);
         }

@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace ApiB
+{
+    public class ApiBApplicationContractsModule : AbpModule
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ApiB.Localization
+{
+    public class ApiBResource
+    {
+    }
+}

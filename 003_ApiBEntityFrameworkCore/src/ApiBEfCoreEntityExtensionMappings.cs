@@ -1,0 +1,9 @@
+namespace ApiB.EntityFrameworkCore
+{
+    public static class ApiBEfCoreEntityExtensionMappings
+    {
+        public static void Configure()
+        {
+        }
+    }
+}

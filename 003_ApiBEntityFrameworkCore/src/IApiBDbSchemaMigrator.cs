@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace ApiB.Data
+{
+    public interface IApiBDbSchemaMigrator
+    {
+        Task MigrateAsync();
+    }
+}

@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace ApiA
+{
+    public class ApiAApplicationContractsModule : AbpModule
+    {
+    }
+}

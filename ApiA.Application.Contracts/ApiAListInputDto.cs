@@ -1,0 +1,7 @@
+namespace ApiA
+{
+    public class ApiAListInputDto
+    {
+        public string ParameterOne { get; set; }
+    }
+}

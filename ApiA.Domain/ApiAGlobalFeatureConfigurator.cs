@@ -1,0 +1,9 @@
+namespace ApiA
+{
+    public static class ApiAGlobalFeatureConfigurator
+    {
+        public static void Configure()
+        {
+        }
+    }
+}

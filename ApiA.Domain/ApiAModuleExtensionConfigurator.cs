@@ -1,0 +1,9 @@
+namespace ApiA
+{
+    public static class ApiAModuleExtensionConfigurator
+    {
+        public static void Configure()
+        {
+        }
+    }
+}

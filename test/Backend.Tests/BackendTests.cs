@@ -16,7 +16,7 @@ namespace Backend.Tests
 
         public BackendTests()
         {
-            Environment.CurrentDirectory = AppContext.BaseDirectory + "../../../../../003_ApiBEntityFrameworkCore";
+            Environment.CurrentDirectory = AppContext.BaseDirectory + "../../../../../ApiB.EntityFrameworkCore";
             _context = new ApiBMigrationsDbContextFactory().CreateDbContext(null);
             Migrate();
         }
